@@ -1,0 +1,8 @@
+namespace SelleVik.Zaldator.Api.Client.Models
+{
+    public enum ContactGroupColumnState
+    {
+        Hidden,
+        Visible
+    }
+}

@@ -1,0 +1,11 @@
+namespace SelleVik.Zaldator.Api.Client.Models
+{
+    public enum DataColumnType
+    {
+        String,
+        Number,
+        Bool,
+        Date,
+        Decimal
+    }
+}

@@ -1,0 +1,10 @@
+namespace SelleVik.Zaldator.Api.Client.Models
+{
+    public enum ResultStatus
+    {
+        OK,
+        Forbidden,
+        PaymentRequired,
+        InternalServerError
+    }
+}

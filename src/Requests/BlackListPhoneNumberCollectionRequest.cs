@@ -1,0 +1,12 @@
+using System;
+namespace SelleVik.Zaldator.Api.Client.Requests
+{
+    public class BlackListPhoneNumberCollectionRequest : CollectionRequest
+    {
+        public DateTime? StartUtcDateTime { get; set; }
+
+        public DateTime? EndUtcDateTime { get; set; }
+
+        public string SearchString { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SelleVik.Zaldator.Api.Client.Requests
+{
+    public class PackageTrackingChargeRequest
+    {
+        public string PackageId { get; set; }
+    }
+}

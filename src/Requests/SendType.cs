@@ -1,0 +1,9 @@
+namespace SelleVik.Zaldator.Api.Client.Requests
+{
+    public enum SendType
+    {
+        JustInTime = 1,
+        Before = 2,
+        After = 3
+    }
+}

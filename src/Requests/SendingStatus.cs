@@ -1,0 +1,10 @@
+namespace SelleVik.Zaldator.Api.Client.Requests
+{
+    public enum SendingStatus
+    {
+        NotSet,
+        Active,
+        Closed,
+        Paused
+    }
+}
