@@ -58,6 +58,8 @@ namespace SelleVik.Zaldator.Api.Client
             BlackListPhoneNumbers = new BlackListPhoneNumberEndpoint(_httpClient);
             EmailSendings = new EmailSendingEndpoint(_httpClient);
             SingleEmail = new SingleEmailEndpoint(_httpClient);
+            Locations = new LocationsEndpoint(_httpClient);
+            AdditionalServices = new AdditionalServicesEndpoint(_httpClient);
         }
         
         public SingleSmsEndpoint SingleSms;
@@ -89,5 +91,9 @@ namespace SelleVik.Zaldator.Api.Client
         public ContactGroupsColumnsEndpoint ContactGroupsColumns;
         
         public SingleEmailEndpoint SingleEmail;
+        
+        public LocationsEndpoint Locations;
+        
+        public AdditionalServicesEndpoint AdditionalServices;
     }
 }

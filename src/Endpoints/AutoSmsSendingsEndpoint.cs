@@ -46,5 +46,11 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
         {
             PostQueryTask(status, id);
         }
+
+        public AutoSmsSendingResponse ChangeTime(string id, AutoSmsSendingRescheduleRequest sendTime)
+        {
+            var task = PostQueryTask(sendTime, $"{id}/reschedule");
+            return GetResponse<AutoSmsSendingResponse>(task);
+        }
     }
 }

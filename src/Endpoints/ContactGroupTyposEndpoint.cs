@@ -43,7 +43,7 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
 
         public void Approve(string id, string groupId)
         {
-            PostQueryTask($"contactGroups/{groupId}/typos/{id}/approve");
+            PostQueryTask($"contactGroups/{groupId}/typos/{id}/approve", new object());
         }
 
         public void Custom(string id, string groupId, ApproveTypoWithCustomCorrectionRequest request)

@@ -100,5 +100,10 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
         {
             PostQueryTask($"{id}/delete");
         }
+
+        public void Delete(string id, string contactId)
+        {
+            PostQueryTask($"contactGroups/{id}/contacts/{contactId}/delete", new object());
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Net.Http;
 using SelleVik.Zaldator.Api.Client.Extensions;
@@ -55,6 +56,16 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
                 UnsubscribeText = unsubscribeText,
                 SubscribeReason = subscribeReason
             });
+        }
+
+        public void AddRecipients(string id, Dictionary<string, Dictionary<string, object>> request)
+        {
+            PostQueryTask(request, $"{id}/recipients");
+        }
+
+        public void Schedule(string id)
+        {
+            PostQueryTask($"{id}/schedule");
         }
 
         public EmailSendingCostResponse GetCost(GetCostEmailSendingRequest request)

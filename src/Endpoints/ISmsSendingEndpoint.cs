@@ -5,13 +5,6 @@ using System.Collections.Generic;
 
 namespace SelleVik.Zaldator.Api.Client.Endpoints
 {
-    public interface ISmsSendingEndpointExtended : ISmsSendingEndpoint
-    {
-        CollectionResponse<SmsSendingResponse> GetCollection(
-            uint? offset = null,
-            uint? limit = null);
-    }
-
     public interface ISmsSendingEndpoint
     {
         SmsSendingResponse Get(string id);

@@ -8,7 +8,7 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
 {
     public class LocationsEndpoint : BaseEndpoint, ILocationsEndpoint
     {
-        public LocationsEndpoint(HttpClient httpClient) : base(httpClient, "contactGroups")
+        public LocationsEndpoint(HttpClient httpClient) : base(httpClient, "locations")
         {
         }
 

@@ -3,6 +3,7 @@ using SelleVik.Zaldator.Api.Client.Requests;
 using SelleVik.Zaldator.Api.Client.Responses;
 
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Net.Http;
 
@@ -64,6 +65,11 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
                     SendDateTime = sendDateTime,
                     UseRecipientTimeZone = useRecipientTimeZone
                 });
+        }
+
+        public void AddRecipients(string id, Dictionary<string, Dictionary<string, object>> request)
+        {
+            PostQueryTask(request, $"{id}/recipients");
         }
 
         public SmsCostResponse GetCost(SmsSendingCostRequest request)

@@ -24,9 +24,10 @@ namespace SelleVik.Zaldator.Api.Client.Responses
             OperatorTotals = operatorTariffs.Keys
                 .Select(o =>
                 {
-                    var totalBodies = SegmentCountCosts.Sum(c => c.OperatorCosts[o].TotalReceivers);
-                    var totalSegments = SegmentCountCosts.Sum(c => c.OperatorCosts[o].TotalSegments);
-                    var totalCost = SegmentCountCosts.Sum(c => c.OperatorCosts[o].TotalCost);
+                    var operatorCosts = SegmentCountCosts.Where(c => c.OperatorCosts.ContainsKey(o)).Select(c => c.OperatorCosts[o]).ToList();
+                    var totalBodies = operatorCosts.Sum(c => c.TotalReceivers);
+                    var totalSegments = operatorCosts.Sum(c => c.TotalSegments);
+                    var totalCost = operatorCosts.Sum(c => c.TotalCost);
                     return new KeyValuePair<MobileOperator, SmsSendingCostItem>(o, new SmsSendingCostItem(totalBodies, totalSegments, totalCost));
                 })
                 .ToDictionary(kvp => kvp.Key, kvp => kvp.Value);

@@ -122,7 +122,7 @@ namespace SelleVik.Zaldator.Api.Client.Utils
             var randomNumber = new StringBuilder();
             for (var i = 0; i < numberLength; i++)
             {
-                randomNumber.Append(NextSecureInt(random, 0, 9));
+                randomNumber.Append(NextSecureInt(random, 0, 10));
             }
 
             return randomNumber.ToString();
