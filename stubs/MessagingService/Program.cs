@@ -60,6 +60,7 @@ namespace MessagingService
             });
 
             ContactRoutes.Map(app, account);
+            SmsRoutes.Map(app, account);
             return app;
         }
     }

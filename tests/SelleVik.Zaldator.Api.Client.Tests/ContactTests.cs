@@ -138,7 +138,7 @@ namespace SelleVik.Zaldator.Api.Client.Tests
             Assert.Equal("asked to stop", Client.BlackListPhoneNumbers.Get("+7 912 345 67 89").Comments);
             Assert.Equal(2, Client.BlackListPhoneNumbers.GetCollection().Total);
             Assert.Equal("79123456789", Client.BlackListPhoneNumbers.GetCollection(searchString: "stop").Items.Single().PhoneNumber);
-            Assert.Equal(1, Client.BlackListPhoneNumbers.GetCollection(limit: 1).Items.Count());
+            Assert.Single(Client.BlackListPhoneNumbers.GetCollection(limit: 1).Items);
             Assert.Equal(0, Client.BlackListPhoneNumbers.GetCollection(endUtcDateTime: DateTime.UtcNow.AddMinutes(-1)).Total);
             Assert.Equal(2, Client.BlackListPhoneNumbers.GetCollection(DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1)).Total);
             Assert.Equal("complained", Client.BlackListPhoneNumbers.Update("79123456789", "complained").Comments);
@@ -154,7 +154,7 @@ namespace SelleVik.Zaldator.Api.Client.Tests
 
             Assert.Equal("bounced", Client.BlackListEmailAddresses.Get("anna@mail.example").Comments);
             Assert.Equal("ivan@mail.example", Client.BlackListEmailAddresses.GetCollection(searchString: "ivan").Items.Single().Email);
-            Assert.Equal(1, Client.BlackListEmailAddresses.GetCollection(offset: 1).Items.Count());
+            Assert.Single(Client.BlackListEmailAddresses.GetCollection(offset: 1).Items);
             Assert.Equal(0, Client.BlackListEmailAddresses.GetCollection(DateTime.UtcNow.AddMinutes(1)).Total);
             Assert.Equal("unsubscribed", Client.BlackListEmailAddresses.Update("anna@mail.example", "unsubscribed").Comments);
             Client.BlackListEmailAddresses.Delete("anna@mail.example");
