@@ -61,6 +61,7 @@ namespace MessagingService
 
             ContactRoutes.Map(app, account);
             SmsRoutes.Map(app, account);
+            EmailRoutes.Map(app, account);
             return app;
         }
     }
