@@ -116,10 +116,12 @@ namespace MessagingService
                 var request = context.Body<UpdateContactGroupColumnRequest>();
                 if (!string.IsNullOrEmpty(request.Title))
                 {
-                    foreach (var contact in group.Contacts.Where(c => c.Data.ContainsKey(column.Title)))
+                    foreach (var contact in group.Contacts)
                     {
-                        contact.Data.Remove(column.Title, out var value);
-                        contact.Data[request.Title] = value;
+                        if (contact.Data.Remove(column.Title, out var value))
+                        {
+                            contact.Data[request.Title] = value;
+                        }
                     }
 
                     column.Title = request.Title;

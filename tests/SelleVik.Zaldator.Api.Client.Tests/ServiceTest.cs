@@ -19,14 +19,15 @@ namespace SelleVik.Zaldator.Api.Client.Tests
         {
             _app.StartAsync().Wait();
             Account = _app.Services.GetRequiredService<Account>();
-            Client = new ApiClient(Account.ApiKey, _app.Urls.First());
+            Url = _app.Urls.First();
+            Client = new ApiClient(Account.ApiKey, Url);
         }
 
         protected Account Account { get; }
 
         protected ApiClient Client { get; }
 
-        protected string Url => _app.Urls.First();
+        protected string Url { get; }
 
         /// <summary>
         /// Adds a group with one contact for each value: an e-mail address where it holds @,
