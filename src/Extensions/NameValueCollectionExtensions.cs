@@ -72,7 +72,8 @@ namespace SelleVik.Zaldator.Api.Client.Extensions
         {
             if (value.HasValue)
             {
-                collection.Add(key, value.Value.ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture));
+                var utcValue = value.Value.Kind == DateTimeKind.Local ? value.Value.ToUniversalTime() : value.Value;
+                collection.Add(key, utcValue.ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture));
             }
         }
 

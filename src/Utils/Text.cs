@@ -49,7 +49,7 @@ namespace SelleVik.Zaldator.Api.Client.Utils
         /// Captures a letter, the whitespace after it and a following ! . , or ?, with named groups
         /// so a replacement can write first and last back without the spaces.
         /// </summary>
-        public static readonly Regex WrongEmptySpaceRx = new Regex(@"(?<first>[a-яА-Я])(?<spaces>\s+)(?<last>[\!\.\,\?])", RegexOptions.Compiled);
+        public static readonly Regex WrongEmptySpaceRx = new Regex(@"(?<first>[a-zA-Zа-яА-Я])(?<spaces>\s+)(?<last>[\!\.\,\?])", RegexOptions.Compiled);
 
         /// <summary>
         /// Case-insensitive and unanchored, so Match finds an address inside longer text instead of
@@ -118,7 +118,7 @@ namespace SelleVik.Zaldator.Api.Client.Utils
         /// </summary>
         public static string GenerateRandomNumber(int numberLength)
         {
-            var random = RandomNumberGenerator.Create(); 
+            using var random = RandomNumberGenerator.Create(); 
             var randomNumber = new StringBuilder();
             for (var i = 0; i < numberLength; i++)
             {
@@ -130,7 +130,7 @@ namespace SelleVik.Zaldator.Api.Client.Utils
 
         public static string GenerateNewOtpKey(int otpKeyLength)
         {
-            var rngCsp = new RNGCryptoServiceProvider();
+            using var rngCsp = new RNGCryptoServiceProvider();
 
             var chars = new char[otpKeyLength];
             var allowableChars = string.Format("abcdefgijkmnopqrstwxyzABCDEFGHJKLMNPQRSTWXYZ1234567890");
@@ -154,7 +154,7 @@ namespace SelleVik.Zaldator.Api.Client.Utils
 
             char[] chars = new char[passwordLength];
 
-            var random = RandomNumberGenerator.Create();
+            using var random = RandomNumberGenerator.Create();
             
             // заполняем обычными символами
             for (var i = 0; i < passwordLength; i++)

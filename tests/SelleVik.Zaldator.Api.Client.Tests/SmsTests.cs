@@ -74,6 +74,7 @@ namespace SelleVik.Zaldator.Api.Client.Tests
             Client.SingleSms.Send("79120000002", "c", "Info", now.AddDays(3));
 
             Assert.Equal("a", Client.SingleSms.GetCollection(now, now.AddDays(2)).Items.Single().Text);
+            Assert.Equal("a", Client.SingleSms.GetCollection(now.AddDays(1).AddMinutes(-1).ToLocalTime(), now.AddDays(1).AddMinutes(1).ToLocalTime()).Items.Single().Text);
             Assert.Equal(2, Client.SingleSms.GetCollection(startUtcDateTime: now.AddDays(2)).Total);
             Assert.Equal("c", Client.SingleSms.GetCollection(senderId: "Info").Items.Single().Text);
             Assert.Equal(2, Client.SingleSms.GetCollection(phoneNumber: "8 912 000-00-02").Total);
