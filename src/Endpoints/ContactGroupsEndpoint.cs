@@ -15,13 +15,13 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
 
         public ContactGroupResponse Get(string id, ContactGroupRequest request)
         {
-            var column = new NameValueCollection
+            var parameters = new NameValueCollection
             {
                 {"includeColumns", request.IncludeColumns.ToString()},
                 {"includeFilters", request.IncludeFilters.ToString()},
                 {"includeStatistics", request.IncludeStatistics.ToString()}
             };
-            return GetResponse<ContactGroupResponse>(column, id);
+            return GetResponse<ContactGroupResponse>(parameters, id);
         }
 
         public ContactGroupResponse Get(string id, bool includeStatistics = false, bool includeFilters = false,
@@ -38,15 +38,15 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
 
         public CollectionResponse<ContactGroupResponse> GetCollection(ContactGroupCollectionRequest request)
         {
-            var column = new NameValueCollection
+            var parameters = new NameValueCollection
             {
                 {"searchQuery", request.SearchQuery},
                 {"includeColumns", request.IncludeColumns.ToString()},
                 {"includeFilters", request.IncludeFilters.ToString()},
                 {"includeStatistics", request.IncludeStatistics.ToString()}
             };
-            column.AppendCollectionRequest(request);
-            return GetResponse<CollectionResponse<ContactGroupResponse>>(column);
+            parameters.AppendCollectionRequest(request);
+            return GetResponse<CollectionResponse<ContactGroupResponse>>(parameters);
         }
 
         public CollectionResponse<ContactGroupResponse> GetCollection(string searchQuery = "", bool includeStatistics = false,

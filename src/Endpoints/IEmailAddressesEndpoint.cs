@@ -13,7 +13,7 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
 
     public interface IEmailAddressesEndpointExtended : IEmailAddressesEndpoint
     {
-        string Add(string emailAddress, string emailSenderAddress);
+        string Add(string emailAddress, string emailSenderName);
 
         CollectionResponse<EmailAddress> GetCollection(
             uint? offset = null,

@@ -32,7 +32,7 @@ namespace SelleVik.Zaldator.Api.Client.Utils
 
             // The comma pass runs first, so for input with both separators the semicolon pass only
             // sees the chunk the comma pass kept.
-            phoneNumber = GetFirstSplittedPhoneNumber(phoneNumber, Text.Сomma);
+            phoneNumber = GetFirstSplittedPhoneNumber(phoneNumber, Text.Comma);
             phoneNumber = GetFirstSplittedPhoneNumber(phoneNumber, Text.Semicolon);
 
             var cyrylicRusLettersRegEx = Text.RussianLettersRegex;
@@ -51,11 +51,11 @@ namespace SelleVik.Zaldator.Api.Client.Utils
                 // characters replaces the whole string; if none qualifies, the string is left as
                 // is.
                 var phoneNumberParts = phoneNumber.Split(Text.SingleSpace);
-                var isNotEmptyPhoneParts = phoneNumberParts.Where(p => !string.IsNullOrWhiteSpace(p));
-                foreach (var phonePart in isNotEmptyPhoneParts)
+                var notEmptyPhoneParts = phoneNumberParts.Where(p => !string.IsNullOrWhiteSpace(p));
+                foreach (var phonePart in notEmptyPhoneParts)
                 {
-                    var reWithoutLatters = NotDigitalRx.Replace(phonePart, string.Empty);
-                    if (reWithoutLatters.Length == PhoneNumberLengthRussia)
+                    var phonePartDigits = NotDigitalRx.Replace(phonePart, string.Empty);
+                    if (phonePartDigits.Length == PhoneNumberLengthRussia)
                         phoneNumber = phonePart;
                 }
             }

@@ -66,7 +66,7 @@ namespace SelleVik.Zaldator.Api.Client.Utils
 
         public const string Plus = "+";
 
-        public const string Сomma = ",";
+        public const string Comma = ",";
 
         public const string Semicolon = ";";
 
@@ -140,8 +140,8 @@ namespace SelleVik.Zaldator.Api.Client.Utils
             {
                 // The index always lies between zero and the set length minus one, so every
                 // character comes from the allowed set.
-                var spaceIndex = NextSecureInt(rngCsp, 0, allowableChars.Length);
-                chars[i] = allowableCharsChars[spaceIndex];
+                var charIndex = NextSecureInt(rngCsp, 0, allowableChars.Length);
+                chars[i] = allowableCharsChars[charIndex];
             }
 
             return new string(chars);
