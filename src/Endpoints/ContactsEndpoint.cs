@@ -74,7 +74,7 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
                 converted.Add(pair.Key, pair.Value.ToString());
             }
 
-            return Add(groupId, (IDictionary<string, string>) converted);
+            return Add(groupId, converted);
         }
 
         public ContactResponse Update(string id, IDictionary<string, string> data)
@@ -93,7 +93,7 @@ namespace SelleVik.Zaldator.Api.Client.Endpoints
                 converted.Add(pair.Key, pair.Value.ToString());
             }
 
-            return Update(id, (IDictionary<string, string>) converted);
+            return Update(id, converted);
         }
 
         public void Delete(string id)

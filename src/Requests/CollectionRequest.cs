@@ -11,7 +11,7 @@ namespace SelleVik.Zaldator.Api.Client.Requests
 
         public CollectionRequest(uint? offset = null, uint? limit = null)
         {
-            Offset = offset ?? 0;
+            Offset = offset ?? DefaultOffset;
             Limit = limit ?? DefaultLimit;
         }
 

@@ -35,10 +35,8 @@ namespace SelleVik.Zaldator.Api.Client.Utils
             phoneNumber = GetFirstSplittedPhoneNumber(phoneNumber, Text.Comma);
             phoneNumber = GetFirstSplittedPhoneNumber(phoneNumber, Text.Semicolon);
 
-            var cyrylicRusLettersRegEx = Text.RussianLettersRegex;
-            var cyrylicRusLettersMatch = cyrylicRusLettersRegEx.Match(phoneNumber);
-            if (cyrylicRusLettersMatch.Success)
-                phoneNumber = cyrylicRusLettersRegEx.Replace(phoneNumber, string.Empty);
+            if (Text.RussianLettersRegex.IsMatch(phoneNumber))
+                phoneNumber = Text.RussianLettersRegex.Replace(phoneNumber, string.Empty);
 
             // A ten-digit number without its country code, such as 9123456789, becomes
             // 79123456789.

@@ -133,7 +133,7 @@ namespace SelleVik.Zaldator.Api.Client.Utils
             using var rngCsp = new RNGCryptoServiceProvider();
 
             var chars = new char[otpKeyLength];
-            var allowableChars = string.Format("abcdefgijkmnopqrstwxyzABCDEFGHJKLMNPQRSTWXYZ1234567890");
+            var allowableChars = "abcdefgijkmnopqrstwxyzABCDEFGHJKLMNPQRSTWXYZ1234567890";
             var allowableCharsChars = allowableChars.ToCharArray();
 
             for (var i = 0; i < chars.Length; i++)
